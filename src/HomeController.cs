@@ -4,8 +4,7 @@ using System.Web;
 using System.Data;
 using System.Web.Mvc;
 using MvcApplication4.Models;
-using Telerik.Web.UI;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace MvcApplication4.Controllers
 {

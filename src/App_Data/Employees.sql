@@ -1,0 +1,1 @@
+CREATE TABLE LargeEmployees (EmployeeID INTEGER PRIMARY KEY, FirstName TEXT, LastName TEXT);
