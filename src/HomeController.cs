@@ -29,7 +29,7 @@ namespace MvcApplication4.Controllers
 
                 Session["PageSize"] = 10;
 
-                result = result.Skip((int)Session["CurrentPageIndex"] * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
+                result = result.Skip((int)(Session["CurrentPageIndex"] ?? 0) * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
 
                 return result;
             }
@@ -51,7 +51,7 @@ namespace MvcApplication4.Controllers
 
         public ActionResult Sort(string columnName)
         {
-            Session["ColumnToSort"] = columnName;            
+            Session["ColumnToSort"] = new[] { "EmployeeID", "FirstName", "LastName" }.Contains(columnName) ? columnName : null;            
             Session["ItemToEdit"] = null;
             return View("Index", Employees);
         }
